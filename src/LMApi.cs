@@ -9,7 +9,6 @@ namespace Intermec.DeviceManagement.License
 	/// </summary>
 	public class LMApi
 	{
-		// Methods
 		[DllImport("lmapi.dll", CharSet=CharSet.Ansi, SetLastError=true)]
 		private static extern int LM_CompareVersionA(string v1, string v2);
 
@@ -29,7 +28,6 @@ namespace Intermec.DeviceManagement.License
 		[DllImport("lmapi.dll", CharSet=CharSet.Ansi, SetLastError=true)]
 		private static extern int LM_SetLicenseDefaultA(string path);
 
-		// Instance constructor
 		public LMApi() {}
 
 		/// <summary>
